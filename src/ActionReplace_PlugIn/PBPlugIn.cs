@@ -197,9 +197,7 @@ namespace OSIsoft.PBSupportToolPlugIn.ButtonActionSearchAndReplace
                         PBSymLib.ButtonDefinition def = button.GetDefinition();
                         if (OptionOnlyCheck.Checked == false)
                         {
-                            string action = def.Action;
-                            string newAction = SearchAndReplace(action);
-                            def.Action = newAction;
+                            def.Action = SearchAndReplace(def.Action);
                         }
                         if (OptionCheck.Checked)
                         {
